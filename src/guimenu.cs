@@ -179,6 +179,7 @@ public class guimenu : MonoBehaviour {
 		more.enabled = false;
 		twiter.enabled = false;
 		exit.enabled = false;
+		volumeBtn.enabled = false;
 	}
 
 	public void optTilt () {

@@ -89,7 +89,7 @@ public class jobs {
 	public void settingsOpenAndEachChoiceCloses () {
 		foreach (string choice in new[] { "optTilt", "optTouch", "optSteer", "ok" }) {
 			click ("settings");
-			Assert.Contains ("setting True; enabled: volumeBtn;", s.status ());
+			Assert.Contains ("setting True; enabled: ;", s.status ());
 			click (choice);
 			Assert.Contains ("setting False; " + all, s.status ());
 			Assert.Equal (choice == "ok" ? "Steer" : choice.Substring (3), PlayerPrefs.GetString ("optSteering"));
