@@ -229,13 +229,13 @@ public class guimenu : MonoBehaviour {
 	/// </summary>
 	public void ShowAd(string zone = "rewardedVideo") {
 		ShowOptions options = new ShowOptions();
-		options.resultCallback = AdCallbackhanler;
+		options.resultCallback = AdCallbackHandler;
 
 		if(Advertisement.isReady(zone)){
 			Advertisement.Show (zone, options);
 		}
 	}
-	void AdCallbackhanler (ShowResult result){
+	void AdCallbackHandler (ShowResult result){
 		switch (result) {
 		case ShowResult.Finished:
 			break;
